@@ -169,8 +169,8 @@
                     </div>
                     <div class="ctrl uploadatt">
                         <asp:ImageButton ID="btn_petphotoupload" runat="server" Text="Save Settings" ImageUrl="~/img/userprofile/btn_upp.jpg"
-                            Style="float: left;" />
-                        <!--<asp:FileUpload ID="fu_petphotoupload" runat="server" style="display:none;" onchange="alert('you selected the file: '+ this.value)" /> -->
+                            Style="float: left;" OnClick="btn_petphotoupload_Click" />
+                        <asp:FileUpload ID="fu_petphotoupload" runat="server" style="display:none;" onchange="alert('you selected the file: '+ this.value)" />
                         <!-- petimagelist -->
                         <asp:ListView ID="petimagelist" runat="server">
                             <LayoutTemplate>
@@ -189,7 +189,7 @@
                     </div>
                     <div class="ctrl uploadatt">
                         <asp:ImageButton ID="btn_petrecordupload" runat="server" Text="Save Settings" ImageUrl="~/img/userprofile/btn_upr.jpg"
-                            Style="float: left;" />
+                            Style="float: left;" OnClick="btn_petrecordupload_Click" />
                         <asp:ListView ID="petrecodelist" runat="server">
                             <LayoutTemplate>
                                 <ul class="attachmentlist" runat="server">
@@ -204,7 +204,7 @@
                                 </a></li>
                             </ItemTemplate>
                         </asp:ListView>
-                        <!-- <asp:FileUpload ID="fu_petrecordupload" runat="server" style="display:none;" /> -->
+                        <asp:FileUpload ID="fu_petrecordupload" runat="server" style="display:none;" />
                     </div>
                     <asp:ValidationSummary ID="ValidationSummary1" runat="server" ValidationGroup="addpetValGrp" CssClass="valsummary" />
                     <div style="clear: both;">
@@ -219,6 +219,10 @@
                      <span class="title" id="svrmsg" runat="server"></span>
                 </div>
             </ContentTemplate>
+            <Triggers>
+                <asp:PostBackTrigger ControlID="btn_petphotoupload" />
+                <asp:PostBackTrigger ControlID="btn_petrecordupload" />
+            </Triggers>
         </asp:UpdatePanel>
     </div>
     <script type="text/javascript">

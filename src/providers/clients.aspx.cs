@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Web.UI;
@@ -109,7 +110,7 @@ public partial class providers_clients : System.Web.UI.Page
 
             mylogin.username = System.Web.Security.Membership.GeneratePassword(10, 3);
             mylogin.pass = newGuidee;
-            mypet.logins.AddObject(mylogin);
+            mypet.logins.Add(mylogin);
              mypet.SaveChanges();
             // create(save) person object foreign from login id
             person mynewperson = new person();
@@ -119,7 +120,7 @@ public partial class providers_clients : System.Web.UI.Page
             mynewperson.lastname = mylastname;
             mynewperson.email = myemail;
             mynewperson.commphone = myphone1;
-            mypet.persons.AddObject(mynewperson);
+            mypet.persons.Add(mynewperson);
             mypet.SaveChanges();
             mynewclient.fl_Person = mynewperson.id;
         }
@@ -185,6 +186,68 @@ public partial class providers_clients : System.Web.UI.Page
         this.grd_client.DataSource = myclient.getClient(firstname, lastname, petname, clientrecnum);
         this.grd_client.DataBind();
 
+    }
+
+    // the owner already stored under this name and e-mail, else -1
+    int getTheUserPerson(string firstname, string lastname, string email, string phone)
+    {
+        person owner = mypet.persons.FirstOrDefault(p => p.firstname == firstname && p.lastname == lastname && p.email == email);
+        return owner == null ? -1 : owner.id;
+    }
+
+    string domainname
+    {
+        get { return Request.Url.GetLeftPart(UriPartial.Authority) + ResolveUrl("~/"); }
+    }
+    #endregion
+
+    #region upload
+    string uploadedRecordFileName
+    {
+        get { return (string)ViewState["uploadedRecordFileName"]; }
+        set { ViewState["uploadedRecordFileName"] = value; }
+    }
+
+    string uploadedfilePath
+    {
+        get { return (string)ViewState["uploadedfilePath"]; }
+        set { ViewState["uploadedfilePath"] = value; }
+    }
+
+    void uploadpetphoto()
+    {
+        if (!fu_petphotoupload.HasFile) return;
+        List<int> photos = bgclient.getAttachmentIds(petimagelist);
+        photos.Add(storeattachment(fu_petphotoupload.PostedFile).id);
+        petimagelist.DataSource = photos;
+        petimagelist.DataBind();
+    }
+
+    void uploadpetrecode()
+    {
+        if (!fu_petrecordupload.HasFile) return;
+        attachment recordfile = storeattachment(fu_petrecordupload.PostedFile);
+        uploadedRecordFileName = recordfile.filename;
+        uploadedfilePath = recordfile.filepath;
+        reinittherecorduploadlistview();
+    }
+
+    void reinittherecorduploadlistview()
+    {
+        petrecodelist.DataSource = mypet.attachments.Where(a => a.filepath == uploadedfilePath).Select(a => a.id).ToList();
+        petrecodelist.DataBind();
+    }
+
+    // saves the file under ~/uploads and registers it for attachmenthandler.ashx
+    attachment storeattachment(HttpPostedFile file)
+    {
+        string filepath = "~/uploads/" + Guid.NewGuid() + Path.GetExtension(file.FileName);
+        Directory.CreateDirectory(Server.MapPath("~/uploads"));
+        file.SaveAs(Server.MapPath(filepath));
+        attachment stored = new attachment { filename = Path.GetFileName(file.FileName), filepath = filepath };
+        mypet.attachments.Add(stored);
+        mypet.SaveChanges();
+        return stored;
     }
     #endregion
 
