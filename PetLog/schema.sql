@@ -63,3 +63,24 @@ INSERT INTO breeds (fl_pettype, breedname) VALUES
     (1, 'Beagle'), (1, 'Labrador'), (1, 'Poodle'),
     (2, 'Persian'), (2, 'Siamese'),
     (3, 'Canary'), (3, 'Parrot');
+
+CREATE TABLE "Accounts" (
+    id serial PRIMARY KEY,
+    name text NOT NULL
+);
+
+CREATE TABLE "Professionals" (
+    id serial PRIMARY KEY,
+    firstname text NOT NULL,
+    lastname text NOT NULL,
+    calendarurl text,
+    accountid integer NOT NULL REFERENCES "Accounts" (id)
+);
+
+CREATE TABLE "Appointments" (
+    id serial PRIMARY KEY,
+    professionalid integer NOT NULL REFERENCES "Professionals" (id),
+    start timestamp NOT NULL,
+    finish timestamp NOT NULL,
+    locked boolean NOT NULL DEFAULT false
+);

@@ -6,12 +6,10 @@ public class ClientsTests
     readonly Site site = new Site();
     readonly string tag = Guid.NewGuid().ToString("N")[..8];
 
-    string Option(string text) => Regex.Match(site.Html, "<option[^>]*value=\"(\\d+)\">" + text + "</option>").Groups[1].Value;
-
     string ChooseType(string pettype)
     {
         site.Get("/providers/clients.aspx");
-        return site.Post(("__EVENTTARGET", "ddl_pettype"), ("ddl_pettype", Option(pettype)));
+        return site.Post(("__EVENTTARGET", "ddl_pettype"), ("ddl_pettype", site.Option(pettype)));
     }
 
     string AddClient(string first, string last, string pet, params (string, object)[] more)
@@ -20,7 +18,7 @@ public class ClientsTests
         var fields = new List<(string, object)>
         {
             ("txtfirstname", first), ("txtlastname", last), ("txtemail", first + "@example.com"), ("txtphone", "555-0100"),
-            ("txtpetname", pet), ("txtdob", "03/14/2020"), ("txtweight", "12.5"), ("ddl_breed", Option("Beagle")),
+            ("txtpetname", pet), ("txtdob", "03/14/2020"), ("txtweight", "12.5"), ("ddl_breed", site.Option("Beagle")),
             ("txtimmu", "true"), ("txtnote", "note"), ("btn_save", null)
         };
         return site.Post(fields.Concat(more).ToArray());
@@ -91,13 +89,13 @@ public class ClientsTests
         var html = site.Post(("fu_petphotoupload", ("rex.png", photo)), ("btn_petphotoupload", null));
         var photoid = Regex.Match(html, "<img src=\"../attachmenthandler.ashx\\?id=(\\d+)\"").Groups[1].Value;
         Assert.Equal(photo, site.GetBytes("/attachmenthandler.ashx?id=" + photoid));
-        html = site.Post(("ddl_pettype", Option("Dog")), ("fu_petrecordupload", ("shots.pdf", new byte[] { 7, 8 })), ("btn_petrecordupload", null));
+        html = site.Post(("ddl_pettype", site.Option("Dog")), ("fu_petrecordupload", ("shots.pdf", new byte[] { 7, 8 })), ("btn_petrecordupload", null));
         var recordid = Regex.Match(html, "<a href=\"../attachmenthandler.ashx\\?id=(\\d+)\">").Groups[1].Value;
         Assert.Equal(new byte[] { 7, 8 }, site.GetBytes("/attachmenthandler.ashx?id=" + recordid));
-        html = site.Post(("__EVENTTARGET", "ddl_pettype"), ("ddl_pettype", Option("Cat")));
+        html = site.Post(("__EVENTTARGET", "ddl_pettype"), ("ddl_pettype", site.Option("Cat")));
         Assert.Contains("attachmenthandler.ashx?id=" + recordid, html);
         Assert.Contains("attachmenthandler.ashx?id=" + photoid, html);
-        site.Post(("__EVENTTARGET", "ddl_pettype"), ("ddl_pettype", Option("Dog")));
+        site.Post(("__EVENTTARGET", "ddl_pettype"), ("ddl_pettype", site.Option("Dog")));
         AddClient("Fay" + tag, "Orr" + tag, "Pip" + tag);
         var petid = Site.Scalar($"select id from pets where petname = 'Pip{tag}'");
         Assert.Equal(petid, Site.Scalar("select fl_pet from attachments where id = " + photoid));

@@ -28,6 +28,9 @@ public class Site
     /// <summary>The full name of the control whose id ends with the given one.</summary>
     public string Name(string id) => Regex.Match(Html, "name=\"([^\"]*\\$" + Regex.Escape(id) + ")\"").Groups[1].Value;
 
+    /// <summary>The value of the option showing the given text.</summary>
+    public string Option(string text) => Regex.Match(Html, "<option[^>]*value=\"(\\d+)\">" + text + "</option>").Groups[1].Value;
+
     /// <summary>
     /// Posts the form back. A value may be text, an (name, bytes) file, or null for the image button clicked;
     /// "__EVENTTARGET" takes the id of the control that posts back.

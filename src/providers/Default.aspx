@@ -1,8 +1,8 @@
 <%@ Page Title="" Language="C#" MasterPageFile="~/providers/OfficeMaster.master" AutoEventWireup="true" CodeFile="../officeData.aspx.cs" Inherits="OfficeData" MaintainScrollPositionOnPostBack="true" %>
 
-<%@ Register Src="~/Controls/OfficeAppointments.ascx" TagName="OfficeAppointments" TagPrefix="uc1" %>
-<%@ Register Src="~/Controls/OfficeProfile.ascx" TagName="OfficeProfile" TagPrefix="uc2" %>
-<%@ Register Src="~/Controls/OfficeInfo.ascx" TagName="OfficeInfo" TagPrefix="uc3" %>
+<%@ Register Src="~/Controls/new_OfficeAppointments.ascx" TagName="OfficeAppointments" TagPrefix="uc1" %>
+<%@ Register Src="~/Controls/new_OfficeProfile.ascx" TagName="OfficeProfile" TagPrefix="uc2" %>
+<%@ Register Src="~/Controls/new_practice.ascx" TagName="OfficeInfo" TagPrefix="uc3" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="head" runat="Server">
 </asp:Content>
 <asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="Server">
