@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Linq;
 using System.Configuration;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
@@ -13,6 +15,13 @@ public class PetDataContext : DbContext
     protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
     {
         optionsBuilder.UseNpgsql(ConfigurationManager.ConnectionStrings["petlog"].ConnectionString);
+    }
+
+    /// <summary>A practice's professionals by name (id, name), for a list to choose from.</summary>
+    public IList professionallist(int accountid)
+    {
+        return Professionals.Where(p => p.accountid == accountid).OrderBy(p => p.id)
+                            .Select(p => new { p.id, name = p.firstname + " " + p.lastname }).ToList();
     }
 }
 

@@ -19,6 +19,13 @@ public class OfficeTests
         return site.Post(("txtfirstname", first), ("txtlastname", last), ("btn_add", "Add Professional"));
     }
 
+    public static string OpenSlot(Site site, string professional, string day, string from, string to)
+    {
+        site.Get("/providers/add_appointments.aspx");
+        site.Post(("__EVENTTARGET", "ddl_professional"), ("ddl_professional", site.Option(professional)));
+        return site.Post(("txtday", day), ("txtstart", from), ("txtfinish", to), ("btn_add", "Open Appointment"));
+    }
+
     [Fact]
     public void SignUpCreatesThePracticeThenEditsIt()
     {
@@ -58,11 +65,9 @@ public class OfficeTests
         SignUp(site, "Vets " + tag);
         AddProfessional(site, "Amy", "A" + tag);
         AddProfessional(site, "Bob", "B" + tag);
-        site.Get("/providers/add_appointments.aspx");
+        var html = OpenSlot(site, "Bob B" + tag, "12/24/2026", "09:00", "09:30");
         var amy = site.Option("Amy A" + tag);
         var bob = site.Option("Bob B" + tag);
-        site.Post(("__EVENTTARGET", "ddl_professional"), ("ddl_professional", bob));
-        var html = site.Post(("txtday", "12/24/2026"), ("txtstart", "09:00"), ("txtfinish", "09:30"), ("btn_add", "Open Appointment"));
         Assert.Contains("<td>12/24/2026 09:00:00</td>", html);
         Assert.Equal(bob, Site.Scalar($"select professionalid from \"Appointments\" where professionalid in ({amy}, {bob})").ToString());
         Assert.DoesNotContain("<td>12/24/2026", site.Post(("__EVENTTARGET", "ddl_professional"), ("ddl_professional", amy)));

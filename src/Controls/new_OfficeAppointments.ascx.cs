@@ -11,8 +11,7 @@ public partial class Controls_new_OfficeAppointments : System.Web.UI.UserControl
         int accountid = Convert.ToInt32(Session["petlogProvider"]);
         using (PetDataContext db = new PetDataContext())
         {
-            ddl_professional.DataSource = db.Professionals.Where(p => p.accountid == accountid).OrderBy(p => p.id)
-                                            .Select(p => new { p.id, name = p.firstname + " " + p.lastname }).ToList();
+            ddl_professional.DataSource = db.professionallist(accountid);
             ddl_professional.DataBind();
         }
         loadappointments();

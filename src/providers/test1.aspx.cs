@@ -63,7 +63,7 @@ public partial class providers_test1 : System.Web.UI.Page
                         string calendarurl = createcalendar.Links[0].AbsoluteUri.ToString();
                         pro.calendarurl = calendarurl;
 
-                        db.SubmitChanges();
+                        db.SaveChanges();
                     }
                 }
             }
