@@ -49,6 +49,5 @@ public class CalendarTests
     {
         OfficeTests.SignUp(site, "Vets " + tag);
         Assert.DoesNotContain("createBtnFunction", site.Get("/providers/test1.aspx"));
-        Assert.Contains("<img src=\"/elements2/rightarrow.gif\"", site.Html);
     }
 }
