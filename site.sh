@@ -19,8 +19,8 @@ start)
     service postgresql start
     dotnet build PetLog/PetLog.csproj
     mkdir -p .run
-    pkill -f fastcgi-mono-server4 || true
-    [ -f .run/nginx.pid ] && nginx -c "$here/.run/nginx.conf" -s stop || true
+    while pkill -f fastcgi-mono-server4; do sleep 1; done
+    while pkill -F .run/nginx.pid 2>/dev/null; do sleep 1; done
     nohup fastcgi-mono-server4 /applications=/:"$here/src" /socket=tcp:127.0.0.1:9000 >.run/mono.log 2>&1 &
     cat >.run/nginx.conf <<CONF
 pid $here/.run/nginx.pid;
