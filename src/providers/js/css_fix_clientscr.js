@@ -22,9 +22,9 @@ $(function () {
 });
 
 function bind_dialogbuttons() {
-    // Mono's save button posts back from its onclick when its validators pass, then submits the form
-    // again whatever they say: keep to the first
-    $('[id$=btn_save]').click(function () { return false; });
+    // Mono's save button posts back from its onclick, then submits the form a second time: let only
+    // the form submit, which the page's validators stop while they fail
+    $('[id$=btn_save]').removeAttr('onclick').click(function () { Page_ClientValidate('addpetValGrp'); });
     // each upload button opens its hidden file input, and posts the form once a file is chosen
     $.each([[button_petphotoupload, 'fu_petphotoupload'], [button_petrecordupload, 'fu_petrecordupload']], function (i, pair) {
         var input = $('[id$=' + pair[1] + ']');
