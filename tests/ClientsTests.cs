@@ -73,6 +73,13 @@ public class ClientsTests
     }
 
     [Fact]
+    public void ImmunizationOtherThanTrueSavesAsNotImmunized()
+    {
+        AddClient("Gil" + tag, "Ash" + tag, "Dot" + tag, ("txtimmu", "no"));
+        Assert.Equal(false, Site.Scalar($"select immunization from pets where petname = 'Dot{tag}'"));
+    }
+
+    [Fact]
     public void OwnerStoredOnceForTwoPets()
     {
         AddClient("Ed" + tag, "Kay" + tag, "One" + tag);
@@ -89,6 +96,8 @@ public class ClientsTests
         var html = site.Post(("fu_petphotoupload", ("rex.png", photo)), ("btn_petphotoupload", null));
         var photoid = Regex.Match(html, "<img src=\"../attachmenthandler.ashx\\?id=(\\d+)\"").Groups[1].Value;
         Assert.Equal(photo, site.GetBytes("/attachmenthandler.ashx?id=" + photoid));
+        var stored = ((string)Site.Scalar("select filepath from attachments where id = " + photoid)).TrimStart('~');
+        Assert.False(new HttpClient().GetAsync("http://127.0.0.1:8080" + stored).Result.IsSuccessStatusCode);
         html = site.Post(("ddl_pettype", site.Option("Dog")), ("fu_petrecordupload", ("shots.pdf", new byte[] { 7, 8 })), ("btn_petrecordupload", null));
         var recordid = Regex.Match(html, "<a href=\"../attachmenthandler.ashx\\?id=(\\d+)\">").Groups[1].Value;
         Assert.Equal(new byte[] { 7, 8 }, site.GetBytes("/attachmenthandler.ashx?id=" + recordid));

@@ -84,7 +84,8 @@ public partial class providers_clients : System.Web.UI.Page
         decimal myweight = Decimal.Parse(this.txtweight.Text);
         string mygenger = ddl_gender.SelectedItem.Value;
         int mybreed = Int32.Parse(ddl_breed.SelectedItem.Value);
-        bool myintimmu = bool.Parse (this.txtimmu.Text);
+        bool myintimmu;
+        bool.TryParse(this.txtimmu.Text, out myintimmu);
         string mynoteremaker = this.txtnote.Value;
         mynewclient.fl_Person = getTheUserPerson(myfirstname, mylastname, myemail, myphone1);
         if (mynewclient.fl_Person == -1)
@@ -238,10 +239,10 @@ public partial class providers_clients : System.Web.UI.Page
         petrecodelist.DataBind();
     }
 
-    // saves the file under ~/uploads and registers it for attachmenthandler.ashx
+    // saves the file, without its extension, under ~/uploads (which web.config keeps from being served) and registers it for attachmenthandler.ashx
     attachment storeattachment(HttpPostedFile file)
     {
-        string filepath = "~/uploads/" + Guid.NewGuid() + Path.GetExtension(file.FileName);
+        string filepath = "~/uploads/" + Guid.NewGuid();
         Directory.CreateDirectory(Server.MapPath("~/uploads"));
         file.SaveAs(Server.MapPath(filepath));
         attachment stored = new attachment { filename = Path.GetFileName(file.FileName), filepath = filepath };
