@@ -109,5 +109,8 @@ public class ClientsTests
         var petid = Site.Scalar($"select id from pets where petname = 'Pip{tag}'");
         Assert.Equal(petid, Site.Scalar("select fl_pet from attachments where id = " + photoid));
         Assert.Equal("shots.pdf", Site.Scalar("select filename from records where fl_pet = " + petid));
+        AddClient("Gus" + tag, "Orr" + tag, "Bud" + tag);
+        Assert.Equal(petid, Site.Scalar("select fl_pet from attachments where id = " + photoid));
+        Assert.Equal(0, Count($"select count(*) from records r join pets p on p.id = r.fl_pet where p.petname = 'Bud{tag}'"));
     }
 }

@@ -165,6 +165,11 @@ public partial class providers_clients : System.Web.UI.Page
         this.hidf_clientsaved.Value = mypetid.ToString() ;
         btn_save.OnClientClick = "ShowParent(hidf_clientsaved.value);";
         svrmsg.InnerText = "Client saved";
+        // the uploads now belong to this pet; the next client starts without them
+        uploadedRecordFileName = uploadedfilePath = null;
+        reinittherecorduploadlistview();
+        petimagelist.DataSource = null;
+        petimagelist.DataBind();
         this.loadclient();
     }
     void loadclient()
