@@ -1,4 +1,4 @@
-/// <summary>A professional's calendar: /providers/test1.aspx, served by ASPApplication.cs.</summary>
+/// <summary>A professional's calendar: /providers/test1.aspx, served by providers_test1_aspx.cs.</summary>
 public class CalendarTests
 {
     readonly Site site = new Site();

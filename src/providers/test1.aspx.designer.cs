@@ -1,4 +1,4 @@
-// What ASP.NET generates from test1.aspx's markup: the controls that ASPApplication.cs creates,
+// What ASP.NET generates from test1.aspx's markup: the controls that providers_test1_aspx.cs creates,
 // and the session state that the page reads.
 public partial class providers_test1 : System.Web.SessionState.IRequiresSessionState
 {
