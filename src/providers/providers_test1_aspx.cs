@@ -45,13 +45,13 @@ namespace ASP {
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void @__BuildControl__control2(System.Web.UI.WebControls.TableItemStyle @__ctrl) {
-            @__ctrl.ForeColor = System.Drawing.Color.FromArgb(((int)(124)), ((int)(124)), ((int)(124)));
+            @__ctrl.ForeColor = System.Drawing.Color.FromArgb(124, 124, 124);
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void @__BuildControl__control3(System.Web.UI.WebControls.TableItemStyle @__ctrl) {
-            @__ctrl.BackColor = System.Drawing.Color.FromArgb(((int)(252)), ((int)(252)), ((int)(231)));
-            @__ctrl.ForeColor = System.Drawing.Color.FromArgb(((int)(120)), ((int)(176)), ((int)(77)));
+            @__ctrl.BackColor = System.Drawing.Color.FromArgb(252, 252, 231);
+            @__ctrl.ForeColor = System.Drawing.Color.FromArgb(120, 176, 77);
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -91,19 +91,19 @@ namespace ASP {
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void @__BuildControl__control5(System.Web.UI.WebControls.TableItemStyle @__ctrl) {
-            @__ctrl.BackColor = System.Drawing.Color.FromArgb(((int)(225)), ((int)(239)), ((int)(220)));
+            @__ctrl.BackColor = System.Drawing.Color.FromArgb(225, 239, 220);
             @__ctrl.ForeColor = System.Drawing.Color.White;
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void @__BuildControl__control6(System.Web.UI.WebControls.TableItemStyle @__ctrl) {
-            @__ctrl.BackColor = System.Drawing.Color.FromArgb(((int)(255)), ((int)(255)), ((int)(204)));
+            @__ctrl.BackColor = System.Drawing.Color.FromArgb(255, 255, 204);
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void @__BuildControl__control7(System.Web.UI.WebControls.TableItemStyle @__ctrl) {
             @__ctrl.BorderWidth = new System.Web.UI.WebControls.Unit(2, System.Web.UI.WebControls.UnitType.Pixel);
-            @__ctrl.BorderColor = System.Drawing.Color.FromArgb(((int)(68)), ((int)(173)), ((int)(35)));
+            @__ctrl.BorderColor = System.Drawing.Color.FromArgb(68, 173, 35);
             @__ctrl.BorderStyle = System.Web.UI.WebControls.BorderStyle.Solid;
         }
 
@@ -113,20 +113,20 @@ namespace ASP {
             @__ctrl.VerticalAlign = System.Web.UI.WebControls.VerticalAlign.Top;
             @__ctrl.Wrap = true;
             @__ctrl.BorderWidth = new System.Web.UI.WebControls.Unit(1, System.Web.UI.WebControls.UnitType.Pixel);
-            @__ctrl.BorderColor = System.Drawing.Color.FromArgb(((int)(68)), ((int)(173)), ((int)(35)));
+            @__ctrl.BorderColor = System.Drawing.Color.FromArgb(68, 173, 35);
             @__ctrl.BorderStyle = System.Web.UI.WebControls.BorderStyle.Solid;
             @__ctrl.CssClass = "day";
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void @__BuildControl__control9(System.Web.UI.WebControls.TableItemStyle @__ctrl) {
-            @__ctrl.ForeColor = System.Drawing.Color.FromArgb(((int)(153)), ((int)(153)), ((int)(153)));
+            @__ctrl.ForeColor = System.Drawing.Color.FromArgb(153, 153, 153);
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void @__BuildControl__control10(System.Web.UI.WebControls.TableItemStyle @__ctrl) {
             @__ctrl.Font.Size = new System.Web.UI.WebControls.FontUnit(new System.Web.UI.WebControls.Unit(8, System.Web.UI.WebControls.UnitType.Point));
-            @__ctrl.ForeColor = System.Drawing.Color.FromArgb(((int)(51)), ((int)(51)), ((int)(51)));
+            @__ctrl.ForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
             @__ctrl.Font.Bold = true;
             @__ctrl.VerticalAlign = System.Web.UI.WebControls.VerticalAlign.Bottom;
             @__ctrl.Font.Underline = false;
@@ -137,8 +137,8 @@ namespace ASP {
             @__ctrl.BorderWidth = new System.Web.UI.WebControls.Unit(1, System.Web.UI.WebControls.UnitType.Pixel);
             @__ctrl.Font.Bold = true;
             @__ctrl.Font.Size = new System.Web.UI.WebControls.FontUnit(new System.Web.UI.WebControls.Unit(8, System.Web.UI.WebControls.UnitType.Point));
-            @__ctrl.BorderColor = System.Drawing.Color.FromArgb(((int)(68)), ((int)(173)), ((int)(35)));
-            @__ctrl.BackColor = System.Drawing.Color.FromArgb(((int)(68)), ((int)(173)), ((int)(35)));
+            @__ctrl.BorderColor = System.Drawing.Color.FromArgb(68, 173, 35);
+            @__ctrl.BackColor = System.Drawing.Color.FromArgb(68, 173, 35);
             @__ctrl.ForeColor = System.Drawing.Color.White;
             @__ctrl.CssClass = "dayheader";
         }
@@ -146,11 +146,11 @@ namespace ASP {
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void @__BuildControl__control12(System.Web.UI.WebControls.TableItemStyle @__ctrl) {
             @__ctrl.BackColor = System.Drawing.Color.White;
-            @__ctrl.BorderColor = System.Drawing.Color.FromArgb(((int)(68)), ((int)(173)), ((int)(35)));
+            @__ctrl.BorderColor = System.Drawing.Color.FromArgb(68, 173, 35);
             @__ctrl.BorderWidth = new System.Web.UI.WebControls.Unit(0, System.Web.UI.WebControls.UnitType.Pixel);
             @__ctrl.Font.Bold = true;
             @__ctrl.Font.Size = new System.Web.UI.WebControls.FontUnit(new System.Web.UI.WebControls.Unit(12, System.Web.UI.WebControls.UnitType.Point));
-            @__ctrl.ForeColor = System.Drawing.Color.FromArgb(((int)(68)), ((int)(173)), ((int)(35)));
+            @__ctrl.ForeColor = System.Drawing.Color.FromArgb(68, 173, 35);
             @__ctrl.HorizontalAlign = System.Web.UI.WebControls.HorizontalAlign.Center;
             @__ctrl.VerticalAlign = System.Web.UI.WebControls.VerticalAlign.Middle;
         }
@@ -164,7 +164,7 @@ namespace ASP {
             @__ctrl.ApplyStyleSheetSkin(this);
             @__ctrl.ID = "Calendar";
             @__ctrl.BackColor = System.Drawing.Color.White;
-            @__ctrl.BorderColor = System.Drawing.Color.FromArgb(((int)(68)), ((int)(173)), ((int)(35)));
+            @__ctrl.BorderColor = System.Drawing.Color.FromArgb(68, 173, 35);
             @__ctrl.BorderWidth = new System.Web.UI.WebControls.Unit(0, System.Web.UI.WebControls.UnitType.Pixel);
             @__ctrl.Font.Names = new string[] {
                     "Verdana"};
