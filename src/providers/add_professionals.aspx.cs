@@ -7,12 +7,9 @@ using System.Net.Mail;
 using System.Data.SqlClient;
 using System.Web.Security;
 using System.Web.Profile;
-using System.Web.UI;
-using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
-using System.Web.Security;
 using System.Web.SessionState;
 
 
