@@ -9,7 +9,7 @@ using Google.GData.Client;
 public partial class providers_test1 : System.Web.UI.Page
 {
 
-    int professionalid = new int();
+    int professionalid;
     protected void Page_Load(object sender, EventArgs e)
     {
         if (!string.IsNullOrEmpty(((DropDownList)Master.FindControl("practicesDropDown")).SelectedValue))
