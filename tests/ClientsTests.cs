@@ -97,7 +97,7 @@ public class ClientsTests
         var photoid = Regex.Match(html, "<img src=\"../attachmenthandler.ashx\\?id=(\\d+)\"").Groups[1].Value;
         Assert.Equal(photo, site.GetBytes("/attachmenthandler.ashx?id=" + photoid));
         var stored = ((string)Site.Scalar("select filepath from attachments where id = " + photoid)).TrimStart('~');
-        Assert.False(new HttpClient().GetAsync("http://127.0.0.1:8080" + stored).Result.IsSuccessStatusCode);
+        Assert.Throws<AggregateException>(() => site.GetBytes(stored));
         html = site.Post(("ddl_pettype", site.Option("Dog")), ("fu_petrecordupload", ("shots.pdf", new byte[] { 7, 8 })), ("btn_petrecordupload", null));
         var recordid = Regex.Match(html, "<a href=\"../attachmenthandler.ashx\\?id=(\\d+)\">").Groups[1].Value;
         Assert.Equal(new byte[] { 7, 8 }, site.GetBytes("/attachmenthandler.ashx?id=" + recordid));
